@@ -1,0 +1,187 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+namespace App.Interop
+{
+	internal class LayoutHelper
+	{
+		internal static void ApplyLocalizedFont(Form form)
+		{
+			// LCID 1041 is Japanese (ja-JP); every other culture gets the second font.
+			if (Application.CurrentCulture.LCID == 1041)
+			{
+				if (form.Font.FontFamily.Name != StringDecoder.DecodeLookupUtf8(new byte[]
+				{
+					126,
+					94,
+					39,
+					63,
+					10,
+					62,
+					40,
+					61,
+					60,
+					62,
+					33,
+					95,
+					63,
+					37,
+					38,
+					10,
+					125,
+					34,
+					93,
+					13
+				}))
+				{
+					// Keeps the current size, but the style resets to Regular because only the
+					// family name and size are passed.
+					form.Font = new Font(StringDecoder.DecodeLookupUtf8(new byte[]
+					{
+						124,
+						34,
+						63,
+						35,
+						63,
+						41,
+						32,
+						38,
+						59,
+						41,
+						13,
+						94,
+						125,
+						63,
+						9
+					}), form.Font.Size);
+				}
+			}
+			else if (form.Font.FontFamily.Name != StringDecoder.DecodeLookupUtf8(new byte[]
+			{
+				125,
+				59,
+				63,
+				35,
+				60,
+				40,
+				40,
+				94,
+				93,
+				96,
+				125,
+				33,
+				63
+			}))
+			{
+				form.Font = new Font(StringDecoder.DecodeLookupUtf8(new byte[]
+				{
+					125,
+					59,
+					63,
+					35,
+					60,
+					40,
+					40,
+					94,
+					93,
+					96,
+					125,
+					33,
+					63
+				}), form.Font.Size);
+			}
+		}
+
+		internal static void PlaceGroupToRight(Control[] anchors, Control[] targets, int spacing)
+		{
+			int num = 0;
+			// -1 means derive spacing from the largest anchor right margin plus the largest target
+			// left margin.
+			if (spacing == -1)
+			{
+				int i = 0;
+				int num2 = 0;
+				for (int j = 0; j < anchors.Length; j++)
+				{
+					i = Math.Max(anchors[j].Margin.Right, i);
+				}
+				for (int j = 0; j < targets.Length; j++)
+				{
+					num2 = Math.Max(targets[j].Margin.Left, num2);
+				}
+				spacing = i + num2;
+			}
+			// All targets share one X past the rightmost anchor edge; for example, X=20 width 100
+			// with spacing 6 gives 126. With no anchors, X is 0.
+			for (int k = 0; k < anchors.Length; k++)
+			{
+				num = Math.Max(anchors[k].Location.X + anchors[k].Width + spacing, num);
+			}
+			for (int l = 0; l < targets.Length; l++)
+			{
+				targets[l].Location = new Point(num, targets[l].Location.Y);
+			}
+		}
+
+		internal static void PlaceToRightOf(Control anchor, Control target, int spacing)
+		{
+			if (spacing == -1)
+			{
+				spacing = anchor.Margin.Right + target.Margin.Left;
+			}
+			target.Location = new Point(anchor.Location.X + anchor.Width + spacing, target.Location.Y);
+		}
+
+		internal static void PlaceBelow(Control anchor, Control target, int spacing)
+		{
+			if (spacing == -1)
+			{
+				spacing = anchor.Margin.Bottom + target.Margin.Top;
+			}
+			target.Location = new Point(target.Location.X, anchor.Location.Y + anchor.Height + spacing);
+		}
+
+		internal static void FitDropDownWidth(ComboBox comboBox)
+		{
+			Size size;
+			size = new Size(0, 0);
+			int num = 0;
+			for (int i = 0; i < comboBox.Items.Count; i++)
+			{
+				size = TextRenderer.MeasureText(comboBox.Items[i].ToString(), comboBox.Font);
+				if (num < size.Width)
+				{
+					num = size.Width;
+				}
+			}
+			// A vertical scroll bar appears only beyond MaxDropDownItems, so its width is added
+			// then. With no items, the width is 5.
+			if (comboBox.Items.Count > comboBox.MaxDropDownItems)
+			{
+				num += SystemInformation.VerticalScrollBarWidth;
+			}
+			comboBox.DropDownWidth = num + 5;
+		}
+
+		internal static void ScaleMenuFonts(ContextMenuStrip menu, float dpi)
+		{
+			// The adt term cancels, so the new size is size * dpi / adu; for example, size 9 with
+			// dpi equal to adu stays 9.
+			float num = menu.Font.Size * (ScaleFactors.adt / ScaleFactors.adu);
+			float num2 = dpi / ScaleFactors.adt;
+			menu.Font = new Font(menu.Font.FontFamily, num * num2, menu.Font.Style);
+			foreach (ToolStripItem toolStripItem in menu.Items)
+			{
+				Type type = toolStripItem.GetType();
+				// Exact type match, so subclasses are not rescaled; only these hosted item types
+				// get their own font resized.
+				if (type == typeof(ToolStripComboBox) || type == typeof(ToolStripTextBox))
+				{
+					num = toolStripItem.Font.Size * (ScaleFactors.adt / ScaleFactors.adu);
+					num2 = dpi / ScaleFactors.adt;
+					toolStripItem.Font = new Font(toolStripItem.Font.FontFamily, num * num2, toolStripItem.Font.Style);
+				}
+			}
+		}
+	}
+}
