@@ -1,0 +1,10 @@
+namespace App.Interop
+{
+	internal static class ScaleFactors
+	{
+		// The DPI that menus are designed at.
+		internal static float adu = 96f;
+		// Cancels out in ScaleMenuFonts.
+		internal static float adt = 96f;
+	}
+}
