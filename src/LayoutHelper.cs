@@ -34,8 +34,6 @@ namespace App.Interop
 					13
 				}))
 				{
-					// Keeps the current size, but the style resets to Regular because only the
-					// family name and size are passed.
 					form.Font = new Font(StringDecoder.DecodeLookupUtf8(new byte[]
 					{
 						124,
@@ -53,7 +51,7 @@ namespace App.Interop
 						125,
 						63,
 						9
-					}), form.Font.Size);
+					}), form.Font.Size, form.Font.Style);
 				}
 			}
 			else if (form.Font.FontFamily.Name != StringDecoder.DecodeLookupUtf8(new byte[]
@@ -88,7 +86,7 @@ namespace App.Interop
 					125,
 					33,
 					63
-				}), form.Font.Size);
+				}), form.Font.Size, form.Font.Style);
 			}
 		}
 
@@ -172,10 +170,8 @@ namespace App.Interop
 			menu.Font = new Font(menu.Font.FontFamily, num * num2, menu.Font.Style);
 			foreach (ToolStripItem toolStripItem in menu.Items)
 			{
-				Type type = toolStripItem.GetType();
-				// Exact type match, so subclasses are not rescaled; only these hosted item types
-				// get their own font resized.
-				if (type == typeof(ToolStripComboBox) || type == typeof(ToolStripTextBox))
+				// These hosted item types, subclasses included, get their own font resized.
+				if (toolStripItem is ToolStripComboBox || toolStripItem is ToolStripTextBox)
 				{
 					num = toolStripItem.Font.Size * (ScaleFactors.adt / ScaleFactors.adu);
 					num2 = dpi / ScaleFactors.adt;

@@ -7,13 +7,17 @@ namespace App.Tests
 {
 	public class LayoutHelperTests
 	{
+		private class DerivedComboBox : ToolStripComboBox
+		{
+		}
+
 		private static Font LocalizedFont(string culture)
 		{
 			CultureInfo saved = Application.CurrentCulture;
 			Application.CurrentCulture = new CultureInfo(culture);
 			try
 			{
-				Form form = new Form { Font = new Font(FontFamily.GenericSansSerif, 11f) };
+				Form form = new Form { Font = new Font(FontFamily.GenericSansSerif, 11f, FontStyle.Bold) };
 				LayoutHelper.ApplyLocalizedFont(form);
 				return form.Font;
 			}
@@ -31,6 +35,7 @@ namespace App.Tests
 			Assert.NotEqual(japanese.OriginalFontName, other.OriginalFontName);
 			Assert.Equal(11f, japanese.Size);
 			Assert.Equal(11f, other.Size);
+			Assert.True(japanese.Bold && other.Bold);
 		}
 
 		[Fact]
@@ -77,10 +82,10 @@ namespace App.Tests
 		}
 
 		[Fact]
-		public void ScaleMenuFontsScalesMenuAndHostedItems()
+		public void ScaleMenuFontsScalesMenuAndHostedItemsWithSubclasses()
 		{
 			ContextMenuStrip menu = new ContextMenuStrip { Font = new Font(FontFamily.GenericSansSerif, 9f) };
-			ToolStripComboBox comboBox = new ToolStripComboBox { Font = menu.Font };
+			ToolStripComboBox comboBox = new DerivedComboBox { Font = menu.Font };
 			ToolStripTextBox textBox = new ToolStripTextBox { Font = new Font(menu.Font.FontFamily, 10f) };
 			menu.Items.AddRange(new ToolStripItem[] { new ToolStripMenuItem("Open"), comboBox, textBox });
 			LayoutHelper.ScaleMenuFonts(menu, 192f);
