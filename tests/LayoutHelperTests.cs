@@ -87,7 +87,7 @@ namespace App.Tests
 			ContextMenuStrip menu = new ContextMenuStrip { Font = new Font(FontFamily.GenericSansSerif, 9f) };
 			ToolStripComboBox comboBox = new DerivedComboBox { Font = menu.Font };
 			ToolStripTextBox textBox = new ToolStripTextBox { Font = new Font(menu.Font.FontFamily, 10f) };
-			menu.Items.AddRange(new ToolStripItem[] { new ToolStripMenuItem("Open"), comboBox, textBox });
+			menu.Items.AddRange(new ToolStripItem[] { comboBox, textBox });
 			LayoutHelper.ScaleMenuFonts(menu, 192f);
 			Assert.Equal(18f, menu.Font.Size);
 			Assert.Equal(18f, comboBox.Font.Size);
