@@ -163,18 +163,18 @@ namespace App.Interop
 
 		internal static void ScaleMenuFonts(ContextMenuStrip menu, float dpi)
 		{
-			// The adt term cancels, so the new size is size * dpi / adu; for example, size 9 with
-			// dpi equal to adu stays 9.
-			float num = menu.Font.Size * (ScaleFactors.adt / ScaleFactors.adu);
-			float num2 = dpi / ScaleFactors.adt;
+			// BaseDpi cancels, so the new size is size * dpi / DesignDpi; for example, size 9 with
+			// dpi equal to DesignDpi stays 9.
+			float num = menu.Font.Size * (ScaleFactors.BaseDpi / ScaleFactors.DesignDpi);
+			float num2 = dpi / ScaleFactors.BaseDpi;
 			menu.Font = new Font(menu.Font.FontFamily, num * num2, menu.Font.Style);
 			foreach (ToolStripItem toolStripItem in menu.Items)
 			{
 				// These hosted item types, subclasses included, get their own font resized.
 				if (toolStripItem is ToolStripComboBox || toolStripItem is ToolStripTextBox)
 				{
-					num = toolStripItem.Font.Size * (ScaleFactors.adt / ScaleFactors.adu);
-					num2 = dpi / ScaleFactors.adt;
+					num = toolStripItem.Font.Size * (ScaleFactors.BaseDpi / ScaleFactors.DesignDpi);
+					num2 = dpi / ScaleFactors.BaseDpi;
 					toolStripItem.Font = new Font(toolStripItem.Font.FontFamily, num * num2, toolStripItem.Font.Style);
 				}
 			}

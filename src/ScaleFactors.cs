@@ -3,8 +3,8 @@ namespace App.Interop
 	internal static class ScaleFactors
 	{
 		// The DPI that menus are designed at.
-		internal static float adu = 96f;
+		internal static float DesignDpi = 96f;
 		// Cancels out in ScaleMenuFonts.
-		internal static float adt = 96f;
+		internal static float BaseDpi = 96f;
 	}
 }
