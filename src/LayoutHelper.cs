@@ -92,32 +92,32 @@ namespace App.Interop
 
 		internal static void PlaceGroupToRight(Control[] anchors, Control[] targets, int spacing)
 		{
-			int num = 0;
+			int x = 0;
 			// -1 means derive spacing from the largest anchor right margin plus the largest target
 			// left margin.
 			if (spacing == -1)
 			{
-				int i = 0;
-				int num2 = 0;
-				for (int j = 0; j < anchors.Length; j++)
+				int rightMargin = 0;
+				int leftMargin = 0;
+				for (int i = 0; i < anchors.Length; i++)
 				{
-					i = Math.Max(anchors[j].Margin.Right, i);
+					rightMargin = Math.Max(anchors[i].Margin.Right, rightMargin);
 				}
-				for (int j = 0; j < targets.Length; j++)
+				for (int i = 0; i < targets.Length; i++)
 				{
-					num2 = Math.Max(targets[j].Margin.Left, num2);
+					leftMargin = Math.Max(targets[i].Margin.Left, leftMargin);
 				}
-				spacing = i + num2;
+				spacing = rightMargin + leftMargin;
 			}
 			// All targets share one X past the rightmost anchor edge; for example, X=20 width 100
 			// with spacing 6 gives 126. With no anchors, X is 0.
-			for (int k = 0; k < anchors.Length; k++)
+			for (int i = 0; i < anchors.Length; i++)
 			{
-				num = Math.Max(anchors[k].Location.X + anchors[k].Width + spacing, num);
+				x = Math.Max(anchors[i].Location.X + anchors[i].Width + spacing, x);
 			}
-			for (int l = 0; l < targets.Length; l++)
+			for (int i = 0; i < targets.Length; i++)
 			{
-				targets[l].Location = new Point(num, targets[l].Location.Y);
+				targets[i].Location = new Point(x, targets[i].Location.Y);
 			}
 		}
 
@@ -143,39 +143,39 @@ namespace App.Interop
 		{
 			Size size;
 			size = new Size(0, 0);
-			int num = 0;
+			int width = 0;
 			for (int i = 0; i < comboBox.Items.Count; i++)
 			{
 				size = TextRenderer.MeasureText(comboBox.Items[i].ToString(), comboBox.Font);
-				if (num < size.Width)
+				if (width < size.Width)
 				{
-					num = size.Width;
+					width = size.Width;
 				}
 			}
 			// A vertical scroll bar appears only beyond MaxDropDownItems, so its width is added
 			// then. With no items, the width is 5.
 			if (comboBox.Items.Count > comboBox.MaxDropDownItems)
 			{
-				num += SystemInformation.VerticalScrollBarWidth;
+				width += SystemInformation.VerticalScrollBarWidth;
 			}
-			comboBox.DropDownWidth = num + 5;
+			comboBox.DropDownWidth = width + 5;
 		}
 
 		internal static void ScaleMenuFonts(ContextMenuStrip menu, float dpi)
 		{
 			// BaseDpi cancels, so the new size is size * dpi / DesignDpi; for example, size 9 with
 			// dpi equal to DesignDpi stays 9.
-			float num = menu.Font.Size * (ScaleFactors.BaseDpi / ScaleFactors.DesignDpi);
-			float num2 = dpi / ScaleFactors.BaseDpi;
-			menu.Font = new Font(menu.Font.FontFamily, num * num2, menu.Font.Style);
+			float size = menu.Font.Size * (ScaleFactors.BaseDpi / ScaleFactors.DesignDpi);
+			float scale = dpi / ScaleFactors.BaseDpi;
+			menu.Font = new Font(menu.Font.FontFamily, size * scale, menu.Font.Style);
 			foreach (ToolStripItem toolStripItem in menu.Items)
 			{
 				// These hosted item types, subclasses included, get their own font resized.
 				if (toolStripItem is ToolStripComboBox || toolStripItem is ToolStripTextBox)
 				{
-					num = toolStripItem.Font.Size * (ScaleFactors.BaseDpi / ScaleFactors.DesignDpi);
-					num2 = dpi / ScaleFactors.BaseDpi;
-					toolStripItem.Font = new Font(toolStripItem.Font.FontFamily, num * num2, toolStripItem.Font.Style);
+					size = toolStripItem.Font.Size * (ScaleFactors.BaseDpi / ScaleFactors.DesignDpi);
+					scale = dpi / ScaleFactors.BaseDpi;
+					toolStripItem.Font = new Font(toolStripItem.Font.FontFamily, size * scale, toolStripItem.Font.Style);
 				}
 			}
 		}
