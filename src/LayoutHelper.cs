@@ -141,12 +141,10 @@ namespace App.Interop
 
 		internal static void FitDropDownWidth(ComboBox comboBox)
 		{
-			Size size;
-			size = new Size(0, 0);
 			int width = 0;
 			for (int i = 0; i < comboBox.Items.Count; i++)
 			{
-				size = TextRenderer.MeasureText(comboBox.Items[i].ToString(), comboBox.Font);
+				Size size = TextRenderer.MeasureText(comboBox.Items[i].ToString(), comboBox.Font);
 				if (width < size.Width)
 				{
 					width = size.Width;
